@@ -8,6 +8,8 @@ namespace NL
 {
     partial class SelectTrainingDataControl : BaseControl
     {
+        private const string NUM_FORMAT = "F3";
+
         #region Events
 
         public event EventHandler ApplyTrainingSet;

@@ -14,7 +14,7 @@ namespace NL
     {
         #region private variables,properties and method
 
-        private const string APP_NAME = "Neuro-Lab®";
+        internal const string APP_NAME = "Neuro-Lab®";
 
         public static NeuroLabConfig Config { get; private set; }
         public NeuralNetwork CurrentNetwork { get; private set; }
@@ -125,13 +125,13 @@ namespace NL
         }
 
         /// <summary>
-        /// Which training data must exist depends on the mode. Default mode needs the single
+        /// Which training data must exist depends on the mode. Symbol mode needs the single
         /// InputNL/OutputNL, and other modes need the per-symbol lists. In either case Apply
         /// Training Set has to run first.
         /// </summary>
         private void ctrlGraph_GoTraining(object sender, EventArgs e)
         {
-            if (ctrlTrainingData.TrainingMode == TrainingMode.Default)
+            if (ctrlTrainingData.TrainingMode == TrainingMode.Symbol)
             {
                 if (Train == null || Train.InputNL == null || Train.OutputNL == null)
                 {

@@ -26,7 +26,9 @@ namespace NL
 		private System.Windows.Forms.GroupBox grbSettings;
 		private System.Windows.Forms.Label lblTrainingRate;
 		private System.Windows.Forms.NumericUpDown numTrainingRate;
+#if WPF
 		private System.Windows.Forms.Integration.ElementHost hstTopology;
+#endif
 		private System.Windows.Forms.NumericUpDown numMomentum;
 		private System.Windows.Forms.Label lblMomentum;
 		private System.Windows.Forms.NumericUpDown numJitterEpoch;
@@ -50,7 +52,9 @@ namespace NL
 		private void InitializeComponent()
 		{
 			this.grbTopology = new System.Windows.Forms.GroupBox();
+#if WPF
 			this.hstTopology = new System.Windows.Forms.Integration.ElementHost();
+#endif
 			this.grbHiddenLayers = new System.Windows.Forms.GroupBox();
 			this.btnRemove = new System.Windows.Forms.Button();
 			this.btnAdd = new System.Windows.Forms.Button();
@@ -87,7 +91,9 @@ namespace NL
 			this.grbTopology.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
+#if WPF
 			this.grbTopology.Controls.Add(this.hstTopology);
+#endif
 			this.grbTopology.Controls.Add(this.grbHiddenLayers);
 			this.grbTopology.Controls.Add(this.lblOutputLayerValue);
 			this.grbTopology.Controls.Add(this.lblInputLayerValue);
@@ -99,6 +105,7 @@ namespace NL
 			this.grbTopology.TabIndex = 0;
 			this.grbTopology.TabStop = false;
 			this.grbTopology.Text = "Topology";
+#if WPF
 			// 
 			// hstTopology
 			// 
@@ -112,6 +119,7 @@ namespace NL
 			this.hstTopology.TabIndex = 5;
 			this.hstTopology.Text = "elementHost1";
 			this.hstTopology.Child = null;
+#endif
 			// 
 			// grbHiddenLayers
 			// 
@@ -482,7 +490,9 @@ namespace NL
 			set { numJitterEpoch.Value = (decimal)value; }
 		}
 
+#if WPF
 		WpfTopologyControl _topologyUI = new WpfTopologyControl();
+#endif
 
 		public TopologyControl()
 		{
@@ -490,7 +500,9 @@ namespace NL
 
 			// The WPF view is attached after InitializeComponent, because the designer code sets
 			// Child to null.
+#if WPF
 			hstTopology.Child = _topologyUI;
+#endif
 		}
 
 		/// <summary>
@@ -646,7 +658,9 @@ namespace NL
 		/// </summary>
 		private void ShowTopology()
 		{
+#if WPF
 			_topologyUI.Topology = GetTopology();
+#endif
 
 			CheckRemoveEnabled();
 		}

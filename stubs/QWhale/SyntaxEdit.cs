@@ -1,0 +1,187 @@
+// Stand-in for the editor component's syntax-highlighting editor (QWhale.Editor): a RichTextBox
+// whose text is coloured through its lexer whenever it changes.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using QWhale.Common;
+using QWhale.Syntax.Lexer;
+using QWhale.Syntax.Parsers;
+
+namespace QWhale.Editor
+{
+  [Flags]
+  public enum GutterOptions
+  {
+    None = 0
+  }
+
+  public class Gutter
+  {
+    public GutterOptions Options { get; set; }
+    public Color LineNumbersBackColor { get; set; }
+  }
+
+  public class Outlining
+  {
+    public bool AllowOutlining { get; set; }
+  }
+
+  public class Selection
+  {
+    private readonly SyntaxEdit _edit;
+
+    internal Selection(SyntaxEdit edit)
+    {
+      _edit = edit;
+    }
+
+    /// <summary>
+    /// Selects from the caret to the end of the word it stands in.
+    /// </summary>
+    public void SelectWordRight()
+    {
+      string text = _edit.EditorText;
+      int start = _edit.SelectionStart;
+      int end = start;
+      while (end < text.Length && (char.IsLetterOrDigit(text[end]) || text[end] == '_'))
+        end++;
+      _edit.Select(start, end - start);
+    }
+  }
+
+  public class SyntaxEdit : RichTextBox
+  {
+    private readonly Dictionary<FontStyle, Font> _fonts = new Dictionary<FontStyle, Font>();
+    private CsParser _lexer;
+    private string _setText;
+    private bool _colouring;
+    private EditBorderStyle _borderStyle;
+
+    public Gutter Gutter { get; private set; }
+    public Outlining Outlining { get; private set; }
+    public Selection Selection { get; private set; }
+
+    public SyntaxEdit(IContainer container)
+    {
+      container.Add(this);
+      AcceptsTab = true;
+      WordWrap = false;
+      Gutter = new Gutter();
+      Outlining = new Outlining();
+      Selection = new Selection(this);
+    }
+
+    public CsParser Lexer
+    {
+      get { return _lexer; }
+      set
+      {
+        _lexer = value;
+        Colour();
+      }
+    }
+
+    public bool Readonly
+    {
+      get { return ReadOnly; }
+      set { ReadOnly = value; }
+    }
+
+    public new EditBorderStyle BorderStyle
+    {
+      get { return _borderStyle; }
+      set
+      {
+        _borderStyle = value;
+        base.BorderStyle = System.Windows.Forms.BorderStyle.None;
+      }
+    }
+
+    /// <summary>
+    /// Unedited, the text as it was set; once edited, the box's text with "\r\n" line breaks.
+    /// </summary>
+    public override string Text
+    {
+      get { return _setText ?? EditorText.Replace("\r\n", "\n").Replace("\n", "\r\n"); }
+      set
+      {
+        base.Text = value;
+        _setText = value;
+      }
+    }
+
+    internal string EditorText
+    {
+      get { return base.Text; }
+    }
+
+    /// <summary>
+    /// True: a context menu with Cut, Copy, Paste, Delete and Select All.
+    /// </summary>
+    public bool UseDefaultMenu
+    {
+      get { return ContextMenuStrip != null; }
+      set
+      {
+        ContextMenuStrip = null;
+        if (!value)
+          return;
+        ContextMenuStrip = new ContextMenuStrip();
+        ContextMenuStrip.Items.Add("Cut", null, (s, e) => Cut());
+        ContextMenuStrip.Items.Add("Copy", null, (s, e) => Copy());
+        ContextMenuStrip.Items.Add("Paste", null, (s, e) => Paste());
+        ContextMenuStrip.Items.Add("Delete", null, (s, e) => { if (!ReadOnly) SelectedText = ""; });
+        ContextMenuStrip.Items.Add("Select All", null, (s, e) => SelectAll());
+      }
+    }
+
+    /// <summary>
+    /// Puts the caret at a zero-based column and line.
+    /// </summary>
+    public void MoveTo(int column, int line)
+    {
+      Select(GetFirstCharIndexFromLine(line) + column, 0);
+    }
+
+    protected override void OnTextChanged(EventArgs e)
+    {
+      if (!_colouring)
+      {
+        _setText = null;
+        Colour();
+      }
+      base.OnTextChanged(e);
+    }
+
+    private void Colour()
+    {
+      if (_lexer == null || _colouring)
+        return;
+      _colouring = true;
+      int start = SelectionStart, length = SelectionLength;
+      SelectAll();
+      SelectionColor = ForeColor;
+      SelectionFont = Font;
+      foreach (LexToken token in _lexer.Parse(EditorText))
+      {
+        LexStyle style = _lexer.Scheme.Styles[token.Style];
+        if (style.ForeColor == ForeColor && style.FontStyle == Font.Style)
+          continue;
+        Select(token.Start, token.Length);
+        SelectionColor = style.ForeColor;
+        SelectionFont = StyledFont(style.FontStyle);
+      }
+      Select(start, length);
+      _colouring = false;
+    }
+
+    private Font StyledFont(FontStyle style)
+    {
+      if (!_fonts.ContainsKey(style))
+        _fonts[style] = new Font(Font, style);
+      return _fonts[style];
+    }
+  }
+}
