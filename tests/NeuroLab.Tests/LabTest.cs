@@ -112,20 +112,41 @@ namespace NL.Tests
             TrainUntil(lab, "tsbTraining", epochs);
         }
 
-        protected static void TrainUntil(NeuroLabForm lab, string button, int epoch)
+        /// <summary>
+        /// Clicks the button and stops training at the end of the given epoch or, when the
+        /// network is new, of the first epoch after it is reached, as a user's click on Stop does
+        /// while an epoch's graph is drawn. Gives the epochs seen.
+        /// </summary>
+        protected static List<int> TrainUntil(NeuroLabForm lab, string button, int epoch)
         {
-            using (Timer timer = new Timer { Interval = 10 })
+            List<int> epochs = new List<int>();
+            Network network = null;
+            Network.EndEpochEventHandler stop = (s, e) =>
+            {
+                epochs.Add(e.Iteration);
+                if (e.Iteration >= epoch)
+                    Click(lab, "tsbStop");
+            };
+            Action attach = () =>
+            {
+                network = NeuroLabForm.Train.Network;
+                network.EndEpoch += stop;
+            };
+            if (NeuroLabForm.Train.Network != null)
+                attach();
+            using (Timer timer = new Timer { Interval = 1 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    if (NeuroLabForm.Train.Network.Iteration < epoch)
-                        return;
                     timer.Stop();
-                    Click(lab, "tsbStop");
+                    if (network == null)
+                        attach();
                 };
                 timer.Start();
                 Click(lab, button);
             }
+            network.EndEpoch -= stop;
+            return epochs;
         }
 
         /// <summary>
