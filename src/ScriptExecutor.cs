@@ -18,7 +18,7 @@ namespace NL
             "public class " + CLASS_NAME + " : WealthScript\r\n{\r\n" +
             "public NL.NeuroLab NeuroLab = new NL.NeuroLab();\r\n" +
             "protected override void Execute()\r\n{\r\n#line 1\r\n";
-        private const string FOOTER = "\r\n#line default\r\n}\r\n}\r\n";
+        private const string FOOTER = "\r\n}\r\n}\r\n";
 
         private readonly Bars _bars;
         private readonly string _script;

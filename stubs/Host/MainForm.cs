@@ -19,7 +19,7 @@ namespace Host
       Name = "MainForm";
       Text = "Host";
       IsMdiContainer = true;
-      ClientSize = new Size(1000, 700);
+      ClientSize = new Size(1200, 820);
       _menu.Items.Add(new ToolStripMenuItem("&Tools"));
       MainMenuStrip = _menu;
       Controls.Add(_menu);

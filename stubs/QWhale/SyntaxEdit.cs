@@ -54,6 +54,7 @@ namespace QWhale.Editor
   public class SyntaxEdit : RichTextBox
   {
     private readonly Dictionary<FontStyle, Font> _fonts = new Dictionary<FontStyle, Font>();
+    private readonly Timer _typing = new Timer { Interval = 300 };
     private CsParser _lexer;
     private string _setText;
     private bool _colouring;
@@ -71,6 +72,11 @@ namespace QWhale.Editor
       Gutter = new Gutter();
       Outlining = new Outlining();
       Selection = new Selection(this);
+      _typing.Tick += (s, e) =>
+      {
+        _typing.Stop();
+        Colour();
+      };
     }
 
     public CsParser Lexer
@@ -109,6 +115,8 @@ namespace QWhale.Editor
       {
         base.Text = value;
         _setText = value;
+        _typing.Stop();
+        Colour();
       }
     }
 
@@ -138,21 +146,39 @@ namespace QWhale.Editor
     }
 
     /// <summary>
-    /// Puts the caret at a zero-based column and line.
+    /// Puts the caret at a zero-based column and line, kept within the text.
     /// </summary>
     public void MoveTo(int column, int line)
     {
-      Select(GetFirstCharIndexFromLine(line) + column, 0);
+      int start = GetFirstCharIndexFromLine(Math.Max(0, Math.Min(line, Lines.Length - 1)));
+      Select(Math.Min(Math.Max(0, start) + Math.Max(0, column), TextLength), 0);
     }
 
+    /// <summary>
+    /// Typed text is coloured once typing pauses.
+    /// </summary>
     protected override void OnTextChanged(EventArgs e)
     {
       if (!_colouring)
       {
         _setText = null;
-        Colour();
+        _typing.Stop();
+        _typing.Start();
       }
       base.OnTextChanged(e);
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+      if (disposing)
+        _typing.Dispose();
+      base.Dispose(disposing);
+    }
+
+    protected override void OnHandleCreated(EventArgs e)
+    {
+      base.OnHandleCreated(e);
+      Colour();
     }
 
     private void Colour()

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -136,6 +137,24 @@ namespace NL.Tests
             }
 
             Assert.True(lab.IsDisposed);
+        }
+
+        [Fact]
+        public void ClosingDuringTrainingAsksToStopAndNoKeepsItTraining()
+        {
+            NeuroLabForm lab = OpenLabOnSymbol();
+            Click(lab, "tsbApplyTrainingSet");
+
+            using (Modals modals = new Modals(Modals.Reply(DialogResult.No), Modals.Reply(DialogResult.Yes)))
+            {
+                List<int> epochs = TrainUntil(lab, "tsbTraining", 3, () => lab.Close());
+
+                Assert.Equal(2, modals.Texts.Count(t => t.StartsWith("Training currently in progress for Neural Network: ")));
+                Assert.Equal(epochs[epochs.Count - 2] + 1, epochs.Last());
+            }
+
+            Assert.True(lab.IsDisposed);
+            Assert.True(NeuralNetwork.Deserialize(Path.Combine(NetworkPath, lab.CurrentNetwork.Name)).IsTrained);
         }
 
         [Fact]

@@ -115,9 +115,10 @@ namespace NL.Tests
         /// <summary>
         /// Clicks the button and stops training at the end of the given epoch or, when the
         /// network is new, of the first epoch after it is reached, as a user's click on Stop does
-        /// while an epoch's graph is drawn. Gives the epochs seen.
+        /// while an epoch's graph is drawn; stopping, where given, takes the place of that click
+        /// at the end of each epoch from then on. Gives the epochs seen.
         /// </summary>
-        protected static List<int> TrainUntil(NeuroLabForm lab, string button, int epoch)
+        protected static List<int> TrainUntil(NeuroLabForm lab, string button, int epoch, Action stopping = null)
         {
             List<int> epochs = new List<int>();
             Network network = null;
@@ -125,7 +126,7 @@ namespace NL.Tests
             {
                 epochs.Add(e.Iteration);
                 if (e.Iteration >= epoch)
-                    Click(lab, "tsbStop");
+                    (stopping ?? (() => Click(lab, "tsbStop")))();
             };
             Action attach = () =>
             {
