@@ -41,24 +41,24 @@ namespace WealthLab
     public override Bars RequestData(DataSource ds, string symbol, DateTime start, DateTime end, int maxBars, bool includePartialBar)
     {
       Bars bars = new Bars(symbol, BarScale.Daily, 0);
-      List<string[]> rows = File.ReadAllLines(Path.Combine(ds.Folder, symbol + ".csv"))
+      var rows = File.ReadAllLines(Path.Combine(ds.Folder, symbol + ".csv"))
         .Select(line => line.Split(','))
-        .Where(f => f.Length >= 6 && IsDate(f[0]) && Date(f[0]) >= start && Date(f[0]) <= end)
+        .Where(f => f.Length >= 6)
+        .Select(f => new { Date = Date(f[0]), Fields = f })
+        .Where(r => r.Date >= start && r.Date <= end)
         .ToList();
-      foreach (string[] f in rows.Skip(maxBars > 0 ? Math.Max(0, rows.Count - maxBars) : 0))
-        bars.Add(Date(f[0]), Number(f[1]), Number(f[2]), Number(f[3]), Number(f[4]), Number(f[5]));
+      foreach (var r in rows.Skip(maxBars > 0 ? Math.Max(0, rows.Count - maxBars) : 0))
+        bars.Add(r.Date.Value, Number(r.Fields[1]), Number(r.Fields[2]), Number(r.Fields[3]), Number(r.Fields[4]), Number(r.Fields[5]));
       return bars;
     }
 
-    private static bool IsDate(string text)
+    /// <summary>
+    /// The line's date, or null for a header line.
+    /// </summary>
+    private static DateTime? Date(string text)
     {
       DateTime date;
-      return DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out date);
-    }
-
-    private static DateTime Date(string text)
-    {
-      return DateTime.Parse(text, CultureInfo.InvariantCulture);
+      return DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out date) ? date : (DateTime?)null;
     }
 
     private static double Number(string text)
