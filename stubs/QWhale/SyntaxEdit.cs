@@ -183,7 +183,7 @@ namespace QWhale.Editor
 
     private void Colour()
     {
-      if (_lexer == null || _colouring)
+      if (_lexer == null || _colouring || !IsHandleCreated)
         return;
       _colouring = true;
       int start = SelectionStart, length = SelectionLength;

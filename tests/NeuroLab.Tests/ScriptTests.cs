@@ -16,11 +16,19 @@ namespace NL.Tests
         [Fact]
         public void TheEditorColoursHostNamesAndErrorsMoveTheCaretToTheirLine()
         {
-            Form form = Show(new Form());
-            ScriptControl control = new ScriptControl();
-            form.Controls.Add(control);
-            control.Script = "double x = Close[0];\r\nbool up = CrossOver(0, x, x);";
+            NeuroLabForm lab = OpenLab();
+            Get<TabControl>(lab, "tabScripts").SelectedTab = Get<TabPage>(lab, "pgInputScript");
+            Application.DoEvents();
+            ScriptControl control = Get<ScriptControl>(lab, "ctrlInputScript");
             SyntaxEdit editor = Get<SyntaxEdit>(control, "txtScript");
+            // The first network's script was set before the form was shown: a click right of a
+            // short line's end stands at that line's end.
+            int line = Enumerable.Range(1, editor.Lines.Length - 2).First(i => editor.Lines[i].Length < editor.Lines[i + 1].Length);
+            int end = editor.GetFirstCharIndexFromLine(line) + editor.Lines[line].Length;
+            Point endOfLine = editor.GetPositionFromCharIndex(end);
+            Assert.Equal(end, editor.GetCharIndexFromPosition(new Point(endOfLine.X + 30, endOfLine.Y + 2)));
+
+            control.Script = "double x = Close[0];\r\nbool up = CrossOver(0, x, x);";
             NeuroLabParser parser = Get<NeuroLabParser>(control, "_parser");
             Func<string, Color> colourOf = word =>
             {
