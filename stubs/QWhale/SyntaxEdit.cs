@@ -187,20 +187,34 @@ namespace QWhale.Editor
         return;
       _colouring = true;
       int start = SelectionStart, length = SelectionLength;
-      SelectAll();
-      SelectionColor = ForeColor;
-      SelectionFont = Font;
-      foreach (LexToken token in _lexer.Parse(EditorText))
+      string text = EditorText;
+      Style(text, 0, text.Length, ForeColor, Font);
+      foreach (LexToken token in _lexer.Parse(text))
       {
         LexStyle style = _lexer.Scheme.Styles[token.Style];
         if (style.ForeColor == ForeColor && style.FontStyle == Font.Style)
           continue;
-        Select(token.Start, token.Length);
-        SelectionColor = style.ForeColor;
-        SelectionFont = StyledFont(style.FontStyle);
+        Style(text, token.Start, token.Length, style.ForeColor, StyledFont(style.FontStyle));
       }
       Select(start, length);
       _colouring = false;
+    }
+
+    /// <summary>
+    /// Styles a range a line at a time: under Mono's RichTextBox, a style set across a line break
+    /// puts a later click right of that line's end after the break.
+    /// </summary>
+    private void Style(string text, int start, int length, Color color, Font font)
+    {
+      for (int end = start + length, lineEnd; start < end; start = lineEnd + 1)
+      {
+        lineEnd = text.IndexOf('\n', start, end - start);
+        if (lineEnd < 0)
+          lineEnd = end;
+        Select(start, lineEnd - start);
+        SelectionColor = color;
+        SelectionFont = font;
+      }
     }
 
     private Font StyledFont(FontStyle style)

@@ -21,12 +21,25 @@ namespace NL.Tests
             Application.DoEvents();
             ScriptControl control = Get<ScriptControl>(lab, "ctrlInputScript");
             SyntaxEdit editor = Get<SyntaxEdit>(control, "txtScript");
-            // The first network's script was set before the form was shown: a click right of a
-            // short line's end stands at that line's end.
-            int line = Enumerable.Range(1, editor.Lines.Length - 2).First(i => editor.Lines[i].Length < editor.Lines[i + 1].Length);
-            int end = editor.GetFirstCharIndexFromLine(line) + editor.Lines[line].Length;
-            Point endOfLine = editor.GetPositionFromCharIndex(end);
-            Assert.Equal(end, editor.GetCharIndexFromPosition(new Point(endOfLine.X + 30, endOfLine.Y + 2)));
+            // A click right of a line's end stands at that line's end: in the first network's script,
+            // set before the form was shown, and after text typed across a block comment is coloured.
+            Action clicksRightOfEachLineStandAtItsEnd = () =>
+            {
+                for (int line = 0; line < editor.Lines.Length; line++)
+                {
+                    int end = editor.GetFirstCharIndexFromLine(line) + editor.Lines[line].Length;
+                    Point click = editor.GetPositionFromCharIndex(end) + new Size(30, 2);
+                    if (editor.ClientRectangle.Contains(click))
+                        Assert.Equal(end, editor.GetCharIndexFromPosition(click));
+                }
+            };
+            clicksRightOfEachLineStandAtItsEnd();
+            control.Script = "int a = 1;\r\nint b = 2; /* one\r\ntwo */ int c = 3;\r\nint d = 4;";
+            editor.Select(editor.GetFirstCharIndexFromLine(1) - 1, 0);
+            editor.SelectedText = " x";
+            for (DateTime pause = DateTime.Now.AddSeconds(1); DateTime.Now < pause;)
+                Application.DoEvents();
+            clicksRightOfEachLineStandAtItsEnd();
 
             control.Script = "double x = Close[0];\r\nbool up = CrossOver(0, x, x);";
             NeuroLabParser parser = Get<NeuroLabParser>(control, "_parser");
