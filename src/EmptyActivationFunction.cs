@@ -10,7 +10,8 @@ namespace NL
 
     public double Derivative(double value)
     {
-      return value;
+      // The slope of the identity is 1 everywhere.
+      return 1;
     }
 
     public IActivationFunction Clone()

@@ -362,10 +362,11 @@ namespace NL
 				rect.Location = new Point(Convert.ToInt32(centerX), y);
 			}
 			
-			SolidBrush sb = new SolidBrush(c);
-						
-			rect.Size = new Size(Convert.ToInt32(barWidth), e.Bounds.Height);
-			e.Graphics.FillRectangle(sb, rect);
+			using (SolidBrush sb = new SolidBrush(c))
+			{
+				rect.Size = new Size(Convert.ToInt32(barWidth), e.Bounds.Height);
+				e.Graphics.FillRectangle(sb, rect);
+			}
 		}
 
 		private void lsvEvaluate_DrawColumnHeader(object sender, DrawListViewColumnHeaderEventArgs e)

@@ -17,15 +17,16 @@ namespace NL
 
     private void CreateGradientMap()
     {
-      LinearGradientBrush br = new LinearGradientBrush(new Point(0, 0),
+      using (LinearGradientBrush br = new LinearGradientBrush(new Point(0, 0),
                                                        new Point(101, 0),
                                                        Color.Green,
-                                                       Color.Red);
-
-      // 101 pixels wide, so each value from 0 to 100 has its own column.
-      _map = new Bitmap(101, 10, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-      Graphics g = Graphics.FromImage(_map);
-      g.FillRectangle(br, new Rectangle(new Point(0, 0), new Size(101, 10)));
+                                                       Color.Red))
+      {
+        // 101 pixels wide, so each value from 0 to 100 has its own column.
+        _map = new Bitmap(101, 10, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+        using (Graphics g = Graphics.FromImage(_map))
+          g.FillRectangle(br, new Rectangle(new Point(0, 0), new Size(101, 10)));
+      }
     }
 
     public Color GetColor(int value)

@@ -177,21 +177,20 @@ namespace NL
         }
 
         /// <summary>
-        /// If the data folder holds any .ann file, the whole folder is deleted, so the default
-        /// network files below are written again on the next check. Otherwise an existing folder is
-        /// left as it is.
+        /// Leftover .ann files in the data folder are deleted; the network files and the config in
+        /// it are kept.
         /// </summary>
         private void CreateDefaultNetworks()
         {
             if (Utils.CheckDataPath())
             {
                 string[] fileNames = Directory.GetFiles(Utils.GetDataPath(), "*.ann");
-                if (fileNames.Length > 0)
-                    Directory.Delete(Utils.GetDataPath(), true);
+                foreach (string fileName in fileNames)
+                    File.Delete(fileName);
             }
 
-            // This runs only when the data folder is missing, either at first run or after the
-            // delete above. It seeds three sample networks from embedded resources.
+            // This runs only when the data folder is missing, at first run. It seeds three sample
+            // networks from embedded resources.
             if (!Utils.CheckDataPath())
             {
                 CreateFile("RSI Periods.xml", Resources.RSI_Periods1);
@@ -215,8 +214,11 @@ namespace NL
                     path += Path.DirectorySeparatorChar;
                     path += Path.GetFileNameWithoutExtension(fileName);
                     // Deserialize takes the path without its extension, so the ".xml" is stripped
-                    // here and rebuilt from the folder and the bare file name.
-                    AddNetworkToListView(NeuralNetwork.Deserialize(path));
+                    // here and rebuilt from the folder and the bare file name. An unreadable file
+                    // gives null and is left out of the list.
+                    NeuralNetwork network = NeuralNetwork.Deserialize(path);
+                    if (network != null)
+                        AddNetworkToListView(network);
                 }
             }
             catch (Exception ex)
@@ -252,32 +254,33 @@ namespace NL
         /// </summary>
         private void NewNeuralNetworks()
         {
-            NetworkForm frmNewNetwork = new NetworkForm();
-            
-            if (frmNewNetwork.ShowDialog(this) == DialogResult.OK)
+            using (NetworkForm frmNewNetwork = new NetworkForm())
             {
-                if (frmNewNetwork.NetworkName != string.Empty)
+                if (frmNewNetwork.ShowDialog(this) == DialogResult.OK)
                 {
-                    List<NeuralNetwork> networks = Networks();
-                    if (networks.Count(p => p.Name == frmNewNetwork.NetworkName) > 0)
+                    if (frmNewNetwork.NetworkName != string.Empty)
                     {
-                        ShowMessageBox("A Neural Network with this name already exists.", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        return;
-                    }
+                        List<NeuralNetwork> networks = Networks();
+                        if (networks.Count(p => p.Name == frmNewNetwork.NetworkName) > 0)
+                        {
+                            ShowMessageBox("A Neural Network with this name already exists.", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            return;
+                        }
 
-                    var net1 = new NeuralNetwork(frmNewNetwork.NetworkName);
-                    try
-                    {
-                        net1.Serialize();
-                    }
-                    catch (Exception ex)
-                    {
-                        ShowMessageBox(ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        return;
-                    }
+                        var net1 = new NeuralNetwork(frmNewNetwork.NetworkName);
+                        try
+                        {
+                            net1.Serialize();
+                        }
+                        catch (Exception ex)
+                        {
+                            ShowMessageBox(ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
 
-                    AddNetworkToListView(net1).Selected = true;
-                    SetCurrentNetwork(net1);
+                        AddNetworkToListView(net1).Selected = true;
+                        SetCurrentNetwork(net1);
+                    }
                 }
             }
         }
@@ -486,18 +489,19 @@ namespace NL
             {
                 ShowMessageBox("TODO Message. Оbservations == 0.",
                                MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
             }
 
             return true;
         }
 
         /// <summary>
-        /// Save does nothing while networks are being loaded. Otherwise it copies the control
-        /// values into CurrentNetwork and writes it, so CurrentNetwork must not be null.
+        /// Save does nothing while networks are being loaded or when no network is current.
+        /// Otherwise it copies the control values into CurrentNetwork and writes it.
         /// </summary>
         private void Save()
         {
-            if (_saveDisable)
+            if (_saveDisable || CurrentNetwork == null)
                 return;
             ApplySettingsToObject(CurrentNetwork);
             CurrentNetwork.Serialize();
@@ -510,7 +514,7 @@ namespace NL
                 if (CheckForTrainingStop() == DialogResult.No)
                     return;
             }
-            CheckForSave();
+            if (CheckForSave() == DialogResult.Cancel) return;
             NewNeuralNetworks();            
         }
 
@@ -673,12 +677,19 @@ namespace NL
         {
             if (lsvNetworks.SelectedItems.Count == 0) return;
             NeuralNetwork neuralNetwork = (NeuralNetwork)lsvNetworks.SelectedItems[0].Tag;
-            NetworkForm frmNewNetwork = new NetworkForm {FormText = "Save Network As"};
-
-            if (frmNewNetwork.ShowDialog(this) != DialogResult.OK) return;
-            NeuralNetwork neuralNetwork1 = neuralNetwork.Clone(frmNewNetwork.NetworkName);
-            AddNetworkToListView(neuralNetwork1).Selected = true;
-            SetCurrentNetwork(neuralNetwork1);
+            using (NetworkForm frmNewNetwork = new NetworkForm {FormText = "Save Network As"})
+            {
+                if (frmNewNetwork.ShowDialog(this) != DialogResult.OK) return;
+                if (frmNewNetwork.NetworkName == string.Empty) return;
+                if (Networks().Count(p => p.Name == frmNewNetwork.NetworkName) > 0)
+                {
+                    ShowMessageBox("A Neural Network with this name already exists.", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                NeuralNetwork neuralNetwork1 = neuralNetwork.Clone(frmNewNetwork.NetworkName);
+                AddNetworkToListView(neuralNetwork1).Selected = true;
+                SetCurrentNetwork(neuralNetwork1);
+            }
         }
 
         /// <summary>
@@ -1003,9 +1014,9 @@ namespace NL
 
         private void lsvNetworks_KeyDown(object sender, KeyEventArgs e)
         {
-            if ((e.KeyData & Keys.Up) != 0)
+            if (e.KeyCode == Keys.Up)
                 e.Handled = true;
-            if ((e.KeyData & Keys.Down) != 0)
+            if (e.KeyCode == Keys.Down)
                 e.Handled = true;
         }
 

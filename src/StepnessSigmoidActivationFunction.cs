@@ -25,7 +25,8 @@ namespace NL
     {
       double temp = Activate(value);
 
-      return temp * (1 - temp);
+      // The inner factor of the chain rule: the steepness times the plain sigmoid's slope.
+      return _stepness * temp * (1 - temp);
     }
 
 

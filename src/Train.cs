@@ -68,7 +68,7 @@ namespace NL
         /// </summary>
         public ScriptExecutor ExecuteScript(DataSource dataSource, string script, ScriptType scriptType)
         {
-            DataSourceName = dataSource.Name;
+            DataSourceName = (dataSource != null) ? dataSource.Name : null;
             ScriptExecutor scriptExecutor = null;
 
             int defaultProgress = (scriptType==ScriptType.Input)? 0:50;

@@ -71,6 +71,17 @@ namespace NL.Tests
         }
 
         [Fact]
+        public void EachActivationDerivativeIsTheSlopeOfItsActivation()
+        {
+            IActivationFunction[] functions =
+                { new SigmoidActivationFunction(), new EmptyActivationFunction(), new StepnessSigmoidActivationFunction(2) };
+
+            foreach (IActivationFunction function in functions)
+                foreach (double x in new[] { -1.5, 0, 0.7 })
+                    Assert.Equal((function.Activate(x + 1e-6) - function.Activate(x - 1e-6)) / 2e-6, function.Derivative(x), 6);
+        }
+
+        [Fact]
         public void MismatchedInputsAndOutputsThrow()
         {
             Network network = new Network(Layout(2, 2, 1));

@@ -25,7 +25,7 @@ namespace NL.Tests
         }
 
         [Fact]
-        public void FirstStartWritesTheSampleNetworksAndShowsTheFirst()
+        public void FirstStartWritesTheSampleNetworksAndShowsTheFirstAndALaterStartKeepsTheUsersNetworks()
         {
             NeuroLabForm lab = OpenLab();
 
@@ -36,6 +36,11 @@ namespace NL.Tests
             Assert.Equal(list.Items[0].Text, lab.CurrentNetwork.Name);
             Assert.Equal(lab.CurrentNetwork.InputScript, lab.InputScript);
             Assert.Equal(lab.CurrentNetwork.Topology, Get<TopologyControl>(lab, "ctrlTopology").Topology);
+
+            lab.Close();
+            new NeuralNetwork("Mine").Serialize();
+            File.WriteAllText(Path.Combine(NetworkPath, "Mine.ann"), "");
+            Assert.Contains("Mine", Items(OpenLab()));
         }
 
         [Fact]
