@@ -40,7 +40,7 @@ namespace NL
             this.mniNetwork = new System.Windows.Forms.ToolStripMenuItem();
             this.mniCheckScripts = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
-            this.mniUnlock_ = new System.Windows.Forms.ToolStripMenuItem();
+            this.mniUnlock = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
             this.mniApplyTrainingSet = new System.Windows.Forms.ToolStripMenuItem();
             this.mniTraining = new System.Windows.Forms.ToolStripMenuItem();
@@ -244,7 +244,7 @@ namespace NL
             this.mniNetwork.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mniCheckScripts,
             this.toolStripSeparator8,
-            this.mniUnlock_,
+            this.mniUnlock,
             this.toolStripSeparator9,
             this.mniApplyTrainingSet,
             this.mniTraining,
@@ -270,13 +270,13 @@ namespace NL
             this.toolStripSeparator8.Name = "toolStripSeparator8";
             this.toolStripSeparator8.Size = new System.Drawing.Size(188, 6);
             // 
-            // mniUnlock_
+            // mniUnlock
             // 
-            this.mniUnlock_.Image = global::NL.Properties.Resources.lock_open;
-            this.mniUnlock_.Name = "mniUnlock_";
-            this.mniUnlock_.Size = new System.Drawing.Size(191, 22);
-            this.mniUnlock_.Text = "Unlock Network";
-            this.mniUnlock_.Click += new System.EventHandler(this.tsbUnlock_Click);
+            this.mniUnlock.Image = global::NL.Properties.Resources.lock_open;
+            this.mniUnlock.Name = "mniUnlock";
+            this.mniUnlock.Size = new System.Drawing.Size(191, 22);
+            this.mniUnlock.Text = "Unlock Network";
+            this.mniUnlock.Click += new System.EventHandler(this.tsbUnlock_Click);
             // 
             // toolStripSeparator9
             // 
@@ -872,6 +872,6 @@ namespace NL
         private System.Windows.Forms.ToolStripMenuItem mniContents;
         private System.Windows.Forms.ToolStripMenuItem mniAbout;
         private System.Windows.Forms.ImageList imgLsv;
-        private System.Windows.Forms.ToolStripMenuItem mniUnlock_;
+        private System.Windows.Forms.ToolStripMenuItem mniUnlock;
     }
 }

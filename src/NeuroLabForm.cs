@@ -65,9 +65,6 @@ namespace NL
 
         private void InitializeControls()
         {
-            System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
-            string[] names = assembly.GetManifestResourceNames();
-
             _ctrls.Add(ctrlTopology);
             _ctrls.Add(ctrlInputScript);
             _ctrls.Add(ctrlOutputScript);
@@ -116,7 +113,7 @@ namespace NL
             // Image index 0 is the lock icon and 1 is the untrained bullet, matching
             // AddNetworkToListView and the imgLsv key order.
             lsvNetworks.Items[_currentIndex].ImageIndex = 0;
-            tsbUnlock.Enabled = mniUnlock_.Enabled = true;
+            tsbUnlock.Enabled = mniUnlock.Enabled = true;
         }
 
         private void ctrlGraph_StopTraining(object sender, EventArgs e)
@@ -267,10 +264,10 @@ namespace NL
                             return;
                         }
 
-                        var net1 = new NeuralNetwork(frmNewNetwork.NetworkName);
+                        var network = new NeuralNetwork(frmNewNetwork.NetworkName);
                         try
                         {
-                            net1.Serialize();
+                            network.Serialize();
                         }
                         catch (Exception ex)
                         {
@@ -278,8 +275,8 @@ namespace NL
                             return;
                         }
 
-                        AddNetworkToListView(net1).Selected = true;
-                        SetCurrentNetwork(net1);
+                        AddNetworkToListView(network).Selected = true;
+                        SetCurrentNetwork(network);
                     }
                 }
             }
@@ -686,9 +683,9 @@ namespace NL
                     ShowMessageBox("A Neural Network with this name already exists.", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                NeuralNetwork neuralNetwork1 = neuralNetwork.Clone(frmNewNetwork.NetworkName);
-                AddNetworkToListView(neuralNetwork1).Selected = true;
-                SetCurrentNetwork(neuralNetwork1);
+                NeuralNetwork copy = neuralNetwork.Clone(frmNewNetwork.NetworkName);
+                AddNetworkToListView(copy).Selected = true;
+                SetCurrentNetwork(copy);
             }
         }
 
@@ -701,21 +698,20 @@ namespace NL
         {
             Train train = new Train();
 
-            Bars bnew = new Bars("TestSymbol", BarScale.Daily, 0);
+            Bars bars = new Bars("TestSymbol", BarScale.Daily, 0);
             for (int i = 500; i >= 0; i--)
             {
-                DateTime now = DateTime.Now;
-                DateTime d = now.Date.AddDays(-i);
-                bnew.Add(d, 10, 20, 5, 15, 100);
+                DateTime d = DateTime.Now.Date.AddDays(-i);
+                bars.Add(d, 10, 20, 5, 15, 100);
             }
 
-            if (!ExecuteScript(train, bnew, ctrlTrainingData.DataSource, ctrlInputScript.Script, 
+            if (!ExecuteScript(train, bars, ctrlTrainingData.DataSource, ctrlInputScript.Script, 
                                                 ScriptType.Input, ctrlInputScript))
             {
                 ShowMessageBox("Input Script Contained Error(s).", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
-            if (!ExecuteScript(train, bnew, ctrlTrainingData.DataSource, ctrlOutputScript.Script,
+            if (!ExecuteScript(train, bars, ctrlTrainingData.DataSource, ctrlOutputScript.Script,
                                                     ScriptType.Output, ctrlOutputScript))
             {
                 ShowMessageBox("Output Script Contained Error(s).", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -767,7 +763,7 @@ namespace NL
 
         public void SetEnabledWhenLock(bool enabled)
         {
-            tsbUnlock.Enabled = mniUnlock_.Enabled = !enabled;
+            tsbUnlock.Enabled = mniUnlock.Enabled = !enabled;
         }
 
         /// <summary>
@@ -969,8 +965,8 @@ namespace NL
             }
 
             if (CheckForSave() == DialogResult.Cancel) return;
-            NeuralNetwork neuralNetwork1 = (NeuralNetwork)lsvNetworks.SelectedItems[0].Tag;
-            SetCurrentNetwork(neuralNetwork1);
+            NeuralNetwork selectedNetwork = (NeuralNetwork)lsvNetworks.SelectedItems[0].Tag;
+            SetCurrentNetwork(selectedNetwork);
         }
 
         /// <summary>
