@@ -103,26 +103,26 @@ namespace NL
 			// value 37.4 give begin 35, and highest 82.1 gives end 85, so ranges 35..80.
 			double begin = (Math.Truncate(evaluate[0].IndicatorOutput / increment)) * increment;
 			double end = (Math.Truncate(evaluate[evaluate.Count - 1].IndicatorOutput / increment)) * increment + increment;
-			Dictionary<double, EvaluateItem> d = new Dictionary<double, EvaluateItem>();
-			for (double hh = begin; hh < end; hh += increment)
+			Dictionary<double, EvaluateItem> ranges = new Dictionary<double, EvaluateItem>();
+			for (double rangeStart = begin; rangeStart < end; rangeStart += increment)
 			{
 				// Keys are rounded to 3 decimals so that accumulated float steps such as
 				// 0.30000000000000004 match the key computed per item below.
-				d.Add(Math.Round(hh, 3), new EvaluateItem());
+				ranges.Add(Math.Round(rangeStart, 3), new EvaluateItem());
 			}
 
 			for (int i = 0; i < evaluate.Count; i++)
 			{
 				double key = (Math.Truncate(evaluate[i].IndicatorOutput/increment))*increment;
 				key = Math.Round(key, 3);
-				d[key].Count++;
-				d[key].PredOutput += evaluate[i].PredictedOutput;
-				d[key].ActOutput += evaluate[i].ActualOutput;
+				ranges[key].Count++;
+				ranges[key].PredOutput += evaluate[i].PredictedOutput;
+				ranges[key].ActOutput += evaluate[i].ActualOutput;
 				
 			}
 			const string NUM_FORMAT = "F3";
 			string format = increment == Math.Truncate(increment) ? "F0" : "F1";
-			foreach (KeyValuePair<double, EvaluateItem> item in d)
+			foreach (KeyValuePair<double, EvaluateItem> item in ranges)
 			{
 				ListViewItem lvi = new ListViewItem();
 				lvi.Text = item.Key.ToString(format) + " to " + (item.Key + increment).ToString(format);
@@ -131,13 +131,13 @@ namespace NL
 				lvi.SubItems.Add((item.Value.ActOutput/item.Value.Count).ToString(NUM_FORMAT));
 				// Percent of the overall mean; e.g. range mean 1.2 against overall 1.0 gives 20.
 				// An overall mean of zero makes this infinite or NaN.
-				double d1 = ((item.Value.ActOutput/item.Value.Count) - avgActualOutput)/avgActualOutput*100;
-				lvi.SubItems.Add(d1.ToString(NUM_FORMAT));
+				double pctOfAverage = ((item.Value.ActOutput/item.Value.Count) - avgActualOutput)/avgActualOutput*100;
+				lvi.SubItems.Add(pctOfAverage.ToString(NUM_FORMAT));
 				// The sixth column repeats the value only as a fallback; the owner-draw handler
 				// paints a bar there instead, and Tag carries the number for it.
-				lvi.SubItems.Add(d1.ToString(NUM_FORMAT));
+				lvi.SubItems.Add(pctOfAverage.ToString(NUM_FORMAT));
 				
-				lvi.Tag = d1;
+				lvi.Tag = pctOfAverage;
 				// Empty ranges show the output expected at the range midpoint, e.g. key 40 with
 				// increment 10 gives p 0.45 of the min..max span.
 				if (item.Value.Count == 0)
@@ -241,14 +241,14 @@ namespace NL
 		private void CalcEvaluateOnDataSet()
 		{
 			_showPctAvg = false;
-			WealthLab.DataSource reader = trvEvaluate.SelectedNode.Tag as DataSource;
+			WealthLab.DataSource dataSource = trvEvaluate.SelectedNode.Tag as DataSource;
 			Train train = new Train();
 			train.Network = NeuroLabForm.CurrentNetwork.Network;
 			train.Network.InitializeForCalc();
 			// Reuses series already computed for training when the same data source is chosen,
 			// which skips running both scripts again.
 			if (NeuroLabForm.Train != null && NeuroLabForm.Train.DataSourceName != null && 
-				NeuroLabForm.Train.DataSourceName == reader.Name)
+				NeuroLabForm.Train.DataSourceName == dataSource.Name)
 			{
 				train.InputsNL = new List<NeuroLab>();
 				train.OutputsNL = new List<NeuroLab>();
@@ -258,8 +258,8 @@ namespace NL
 			else
 			{
 				train.ProgressExecute += t_ProgressExecute;
-				train.ExecuteScript(reader, NeuroLabForm.InputScript, ScriptType.Input);
-				train.ExecuteScript(reader, NeuroLabForm.OutputScript, ScriptType.Output);
+				train.ExecuteScript(dataSource, NeuroLabForm.InputScript, ScriptType.Input);
+				train.ExecuteScript(dataSource, NeuroLabForm.OutputScript, ScriptType.Output);
 			}
 			train.ConvertSeriesToDouble(GetEvaluatePeriod(), NeuroLabForm.DataSelection);
 			train.SetMinMaxToValues(NeuroLabForm.CurrentNetwork.MinAndMax);
@@ -337,9 +337,9 @@ namespace NL
 					maxValue = Math.Abs((double) lvi.Tag);
 			}
 
-			int centerX = e.Bounds.Location.X + Convert.ToInt32(e.Bounds.Width/2);
+			int centerX = e.Bounds.Location.X + e.Bounds.Width/2;
 			int y = e.Bounds.Location.Y;
-			int halfWidth = Convert.ToInt32(e.Bounds.Width/2);
+			int halfWidth = e.Bounds.Width/2;
 			double relativeValue = Math.Abs(value/maxValue);
 			// All deviations zero, or the empty-range NaN, give a zero or NaN divisor; nothing is
 			// drawn then.
@@ -359,7 +359,7 @@ namespace NL
 			else
 			{
 				c = _map.GetColor(50 - Convert.ToInt32(relativeValue * 50));
-				rect.Location = new Point(Convert.ToInt32(centerX), y);
+				rect.Location = new Point(centerX, y);
 			}
 			
 			using (SolidBrush sb = new SolidBrush(c))
