@@ -63,8 +63,7 @@ namespace NL
 
         public void InitializeActivationFunction()
         {
-            IActivationFunction activationFunction = new SigmoidActivationFunction();
-            InitializeActivationFunction(activationFunction);
+            InitializeActivationFunction(new SigmoidActivationFunction());
         }
 
         public void InitializeActivationFunction(IActivationFunction activationFunction)

@@ -60,9 +60,7 @@ namespace NL
       {
         if (synapsis.TargetNeuron == this)
         {
-          double d = (synapsis.Delta * momentum) + trainingRate * LocalGradient * synapsis.SourceNeuron.FunctionSignal;
-
-          synapsis.Delta = d;
+          synapsis.Delta = (synapsis.Delta * momentum) + trainingRate * LocalGradient * synapsis.SourceNeuron.FunctionSignal;
         }
       }
 

@@ -383,8 +383,8 @@ namespace NL
                 {
                     input[j] = NormalizeInputs[j][i];
                 }
-                TrainingSample ots = new TrainingSample(input, new double[] { NormalizeOutput[i] });
-                _set.Add(ots);
+                TrainingSample sample = new TrainingSample(input, new double[] { NormalizeOutput[i] });
+                _set.Add(sample);
             }
             Network.Train(_set, 10000000);
         }
