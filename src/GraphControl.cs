@@ -646,15 +646,15 @@ namespace NL
         /// <summary>
         /// Uniform triggered button setting
         /// </summary>
-        /// <param name="locked">Locked buttons</param>
-        public override void SetEnabledWhenLock(bool locked)
+        /// <param name="enabled">Enabled buttons</param>
+        public override void SetEnabledWhenLock(bool enabled)
         {
             // The same flag goes to every button, so passing true enables all of them at once and
             // false disables all of them.
-            btnTraining.Enabled = NeuroLabForm.tsbTraining.Enabled = NeuroLabForm.mniTraining.Enabled = locked;
-            btnStop.Enabled = NeuroLabForm.tsbStop.Enabled = NeuroLabForm.mniStop.Enabled = locked;
-            btnContinue.Enabled = NeuroLabForm.tsbContinue.Enabled = NeuroLabForm.mniContinue.Enabled = locked;
-            btnClearGraphs.Enabled = locked;
+            btnTraining.Enabled = NeuroLabForm.tsbTraining.Enabled = NeuroLabForm.mniTraining.Enabled = enabled;
+            btnStop.Enabled = NeuroLabForm.tsbStop.Enabled = NeuroLabForm.mniStop.Enabled = enabled;
+            btnContinue.Enabled = NeuroLabForm.tsbContinue.Enabled = NeuroLabForm.mniContinue.Enabled = enabled;
+            btnClearGraphs.Enabled = enabled;
         }
 
         /// <summary>

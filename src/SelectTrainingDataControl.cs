@@ -18,7 +18,7 @@ namespace NL
 
         #endregion
 
-        #region Approprieties
+        #region Properties
 
         public Bars Bars { get; private set; }
 
