@@ -246,6 +246,17 @@ namespace NL
         }
 
         /// <summary>
+        /// New and Save As both refuse a name already in the list, with this warning.
+        /// </summary>
+        private bool NameExists(string name)
+        {
+            if (Networks().Count(p => p.Name == name) == 0)
+                return false;
+            ShowMessageBox("A Neural Network with this name already exists.", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return true;
+        }
+
+        /// <summary>
         /// The name must be non-empty and unique in the list. The file is written before the
         /// network is added, so a failed write leaves the list unchanged.
         /// </summary>
@@ -257,12 +268,8 @@ namespace NL
                 {
                     if (frmNewNetwork.NetworkName != string.Empty)
                     {
-                        List<NeuralNetwork> networks = Networks();
-                        if (networks.Count(p => p.Name == frmNewNetwork.NetworkName) > 0)
-                        {
-                            ShowMessageBox("A Neural Network with this name already exists.", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        if (NameExists(frmNewNetwork.NetworkName))
                             return;
-                        }
 
                         var network = new NeuralNetwork(frmNewNetwork.NetworkName);
                         try
@@ -678,11 +685,8 @@ namespace NL
             {
                 if (frmNewNetwork.ShowDialog(this) != DialogResult.OK) return;
                 if (frmNewNetwork.NetworkName == string.Empty) return;
-                if (Networks().Count(p => p.Name == frmNewNetwork.NetworkName) > 0)
-                {
-                    ShowMessageBox("A Neural Network with this name already exists.", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                if (NameExists(frmNewNetwork.NetworkName))
                     return;
-                }
                 NeuralNetwork copy = neuralNetwork.Clone(frmNewNetwork.NetworkName);
                 AddNetworkToListView(copy).Selected = true;
                 SetCurrentNetwork(copy);
